@@ -1,0 +1,9 @@
+namespace CustomControls
+{
+    public partial class Default
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+
+        protected global::CustomControls.MyControl lksnfl;
+    }
+}

@@ -37,7 +37,7 @@ namespace CustomControls
         protected override void Render(HtmlTextWriter writer)
         {
             base.Render(writer);
-            writer.Write("<div><div><span>{0}</span><span>{1}</span></div><div><a href=\"mailto:{2}\">{2}</a></div></div>", FirstName, LastName, Email);
+            writer.Write("<div><div><span>{0}</span><span>{1}</span></div><div><a href=\"mailto:{2}\">{2}</a></div></div>", HttpUtility.HtmlEncode(FirstName), HttpUtility.HtmlEncode(LastName), HttpUtility.HtmlEncode(Email));
         }
     }
 }
